@@ -594,7 +594,7 @@ namespace Dispatch
 			while (rdr.Read())
 			{
 				string vehiclepool = (string)rdr["vehiclepool"];
-				treeGridView1.Nodes.Add(rdr["id"].ToString(), (string)rdr["vehiclepool"], null, null);
+				AdvancedDataGridView.TreeGridNode node = treeGridView1.Nodes.Add(rdr["id"].ToString(), (string)rdr["vehiclepool"], null, null);
 
 
 
@@ -609,6 +609,7 @@ namespace Dispatch
 					string vehiclename = (string)rdr2["vehiclename"];
 					string vehiclepool2 = (string)rdr2["vehiclepool"];
 					string vehicleID = rdr2["id"].ToString();
+					node.Nodes.Add(vehicleID, vehiclename);
 				}
 				conn2.Close();
 			}

@@ -226,6 +226,7 @@ namespace Drivers
                 zipcodeText.Text = (string)myReader["zipcode"];
                 homephoneText.Text = (string)myReader["homephone"];
                 cellphoneText.Text = (string)myReader["cellphone"];
+                faxphoneText.Text = (string)myReader["faxphone"];
                 personalemailText.Text = (string)myReader["homeemail"];
                 // The flag is compared exactly with "true", so any other spelling or case loads as
                 // unchecked. The flag also decides whether GetDateTime runs at all, so the zero
@@ -472,10 +473,6 @@ namespace Drivers
                 }
                 myCommand.ExecuteReader();
                 myConnection.Close();
-                // The tree is rebuilt here so the new row has a node. Node references from before
-                // this call no longer belong to the tree.
-                DriverRecords_Refresh();
-
                 MySqlConnection myConnection1 = new MySqlConnection(MyConString);
                 MySqlCommand myCommand1 = myConnection1.CreateCommand();
 
@@ -486,6 +483,10 @@ namespace Drivers
                 myCommand1.Parameters.AddWithValue("@middlename", middlenameText.Text);
                 myCommand1.Parameters.AddWithValue("@lastname", lastnameText.Text);
                 MySqlDataReader myReader1 = myCommand1.ExecuteReader();
+                // The tree is rebuilt here so the new row has a node, once the names above are
+                // read: the refresh blanks the form. Node references from before this call no
+                // longer belong to the tree.
+                DriverRecords_Refresh();
 
                 // One pass per row with the same first, middle and last name. With duplicates, the
                 // last row read ends up selected. If a row has no node, Find returns an empty
@@ -647,10 +648,12 @@ namespace Drivers
                 myCommand.ExecuteReader();
                 myConnection.Close();
                 // The refresh removes every node, so the node is found again by its id key below
-                // instead of reusing the old reference.
+                // instead of reusing the old reference. The id is kept first: the refresh loads
+                // row 1 into the form.
+                string id = recordidText.Text;
                 DriverRecords_Refresh();
 
-                TreeNode[] tnArray = DriverList.Nodes.Find(recordidText.Text, true);
+                TreeNode[] tnArray = DriverList.Nodes.Find(id, true);
                 // Find returns an empty array when no node has this key, and [0] then throws.
                 DriverList.SelectedNode = tnArray[0];
                 DriverList.SelectedNode.EnsureVisible();

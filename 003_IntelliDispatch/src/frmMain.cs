@@ -258,7 +258,16 @@ namespace IntelliDispatch
 
         private void HelpOnline_Click(object sender, EventArgs e)
         {
-
+            // The help setting is a web address or a file beside the program. The system's
+            // default handler opens it: the shell on Windows, xdg-open elsewhere.
+            string help = System.Configuration.ConfigurationManager.AppSettings["HelpAddress"];
+            Uri address;
+            if (!Uri.TryCreate(help, UriKind.Absolute, out address))
+                address = new Uri(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, help));
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", address.AbsoluteUri);
+            else
+                System.Diagnostics.Process.Start(address.AbsoluteUri);
         }
 
         private void SubmitError_Click(object sender, EventArgs e)

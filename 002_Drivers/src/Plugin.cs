@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+
+namespace Drivers
+{
+    /// <summary>
+    /// The Drivers module as the program's Loader finds it: one ctlMain, made with the plug-in.
+    /// </summary>
+    public class Plugin : IntelliDispatch.IPlugin
+    {
+        private ctlMain main = new ctlMain();
+
+        public string Name
+        {
+            get { return "Drivers"; }
+        }
+
+        public UserControl MainInterface
+        {
+            get { return main; }
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+        }
+    }
+}
