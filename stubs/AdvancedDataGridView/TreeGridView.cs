@@ -28,12 +28,10 @@ namespace AdvancedDataGridView
     {
         internal TreeGridNode(TreeGridView grid, TreeGridNode parent)
         {
-            this.Parent = parent;
             this.Level = parent == null ? 0 : parent.Level + 1;
             this.Nodes = new TreeGridNodeCollection(grid, this);
         }
 
-        public TreeGridNode Parent { get; private set; }
         public int Level { get; private set; }
         public TreeGridNodeCollection Nodes { get; private set; }
 

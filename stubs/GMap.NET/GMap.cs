@@ -25,11 +25,11 @@ namespace GMap.NET
         public double Lng { get; set; }
     }
 
-    public enum AccessMode { ServerOnly, ServerAndCache, CacheOnly }
+    public enum AccessMode { ServerAndCache }
 
-    public enum GeoCoderStatusCode { Unknow, G_GEO_SUCCESS, G_GEO_UNKNOWN_ADDRESS }
+    public enum GeoCoderStatusCode { G_GEO_SUCCESS, G_GEO_UNKNOWN_ADDRESS }
 
-    public enum MouseWheelZoomType { MousePositionAndCenter, MousePositionWithoutCenter, ViewCenter }
+    public enum MouseWheelZoomType { MousePositionAndCenter }
 
     public class GMaps
     {
@@ -88,9 +88,9 @@ namespace GMap.NET.MapProviders
 
 namespace GMap.NET.WindowsForms
 {
-    public enum HelperLineOptions { DontShow, ShowAlways, ShowOnModifierKey }
+    public enum HelperLineOptions { DontShow }
 
-    public enum ScaleModes { Integer, ScaleDown, ScaleUp, ScaleUpAndDown }
+    public enum ScaleModes { Integer }
 
     public class GMapMarker
     {
@@ -112,10 +112,7 @@ namespace GMap.NET.WindowsForms
 
         public GMapOverlay(string id)
         {
-            this.Id = id;
         }
-
-        public string Id { get; private set; }
 
         public List<GMapMarker> Markers
         {

@@ -8,11 +8,11 @@ using System.Drawing;
 
 namespace System.Windows.Forms
 {
-    public enum RibbonOrbStyle { Office_2007, Office_2010 }
+    public enum RibbonOrbStyle { Office_2010 }
 
     public enum RibbonTheme { Blue }
 
-    public enum RibbonElementSizeMode { None, DropDown, Overflow, Compact, Medium, Large }
+    public enum RibbonElementSizeMode { Compact }
 
     public class RibbonForm : Form
     {

@@ -76,7 +76,7 @@ namespace IntelliDispatch.Tests
             Ui.Click(screen, "ExpandAll");
             Assert.True(vehicles.Nodes.Cast<TreeNode>().All(n => n.IsExpanded));
             Ui.Click(screen, "CollapseAll");
-            Assert.False(vehicles.Nodes.Cast<TreeNode>().Any(n => n.IsExpanded));
+            Assert.DoesNotContain(vehicles.Nodes.Cast<TreeNode>(), n => n.IsExpanded);
         }
 
         [Fact]
