@@ -5,6 +5,7 @@
 // settings only.
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 namespace System.Windows.Forms
 {
@@ -70,6 +71,14 @@ namespace System.Windows.Forms
         }
 
         /// <summary>
+        /// The buttons of the active tab's panels, in order.
+        /// </summary>
+        private IEnumerable<RibbonButton> Buttons
+        {
+            get { return ActiveTab == null ? Enumerable.Empty<RibbonButton>() : ActiveTab.Panels.SelectMany(p => p.Items); }
+        }
+
+        /// <summary>
         /// Lays out the tab headers in a row along the top and the active tab's buttons beneath
         /// them, each as wide as its text or its MinimumSize.
         /// </summary>
@@ -83,17 +92,12 @@ namespace System.Windows.Forms
                 x += width;
             }
             x = 4;
-            if (ActiveTab == null)
-                return;
-            foreach (RibbonPanel panel in ActiveTab.Panels)
+            foreach (RibbonButton button in Buttons)
             {
-                foreach (RibbonButton button in panel.Items)
-                {
-                    int width = Math.Max(Math.Max(TextRenderer.MeasureText(g, button.Text, Font).Width + 12, 56), button.MinimumSize.Width);
-                    button.Bounds = new Rectangle(x, TabHeight + 4, width, Height - TabHeight - 8);
-                    button.Owner = this;
-                    x += width + 2;
-                }
+                int width = Math.Max(Math.Max(TextRenderer.MeasureText(g, button.Text, Font).Width + 12, 56), button.MinimumSize.Width);
+                button.Bounds = new Rectangle(x, TabHeight + 4, width, Height - TabHeight - 8);
+                button.Owner = this;
+                x += width + 2;
             }
         }
 
@@ -113,22 +117,17 @@ namespace System.Windows.Forms
                 }
                 TextRenderer.DrawText(g, tab.Text, RibbonTabFont, tab.Bounds, Color.Black);
             }
-            if (ActiveTab == null)
-                return;
-            foreach (RibbonPanel panel in ActiveTab.Panels)
+            foreach (RibbonButton button in Buttons)
             {
-                foreach (RibbonButton button in panel.Items)
+                Rectangle b = button.Bounds;
+                if (button.Checked)
                 {
-                    Rectangle b = button.Bounds;
-                    if (button.Checked)
-                    {
-                        g.FillRectangle(Brushes.LightSkyBlue, b);
-                        g.DrawRectangle(Pens.SteelBlue, b.X, b.Y, b.Width - 1, b.Height - 1);
-                    }
-                    if (button.Image != null)
-                        g.DrawImage(button.Image, b.X + (b.Width - 32) / 2, b.Y + 6, 32, 32);
-                    TextRenderer.DrawText(g, button.Text, Font, new Rectangle(b.X, b.Y + 42, b.Width, b.Height - 42), Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.WordBreak);
+                    g.FillRectangle(Brushes.LightSkyBlue, b);
+                    g.DrawRectangle(Pens.SteelBlue, b.X, b.Y, b.Width - 1, b.Height - 1);
                 }
+                if (button.Image != null)
+                    g.DrawImage(button.Image, b.X + (b.Width - 32) / 2, b.Y + 6, 32, 32);
+                TextRenderer.DrawText(g, button.Text, Font, new Rectangle(b.X, b.Y + 42, b.Width, b.Height - 42), Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.WordBreak);
             }
         }
 
@@ -143,19 +142,9 @@ namespace System.Windows.Forms
                     return;
                 }
             }
-            if (ActiveTab == null)
-                return;
-            foreach (RibbonPanel panel in ActiveTab.Panels)
-            {
-                foreach (RibbonButton button in panel.Items)
-                {
-                    if (button.Bounds.Contains(e.Location))
-                    {
-                        button.PerformClick();
-                        return;
-                    }
-                }
-            }
+            RibbonButton clicked = Buttons.FirstOrDefault(b => b.Bounds.Contains(e.Location));
+            if (clicked != null)
+                clicked.PerformClick();
         }
     }
 
