@@ -57,12 +57,10 @@ namespace Dispatch
 		public ctlMain()
 		{
 			// The layout must be built before the loads start, because both loaders clear and fill
-			// the grids straight away.
+			// the grids straight away. They run on this thread, which owns the grids.
 			InitializeComponent();
-			System.Threading.Thread thread = new System.Threading.Thread(loadMainGrid);
-			thread.Start();
-			System.Threading.Thread thread1 = new System.Threading.Thread(LoadVehiclesGrid);
-			thread1.Start();
+			loadMainGrid();
+			LoadVehiclesGrid();
 		}
 
 		/// <summary>
@@ -669,9 +667,9 @@ namespace Dispatch
 					{
 						// The child cells follow the VehiclesGrid column order: vehicle name,
 						// "Last, First", then request, pickup and drop-off time. The check box and
-						// address columns stay empty. The casts require these fields to come back
-						// as strings, and a NULL or any other type throws.
-						node.Nodes.Add((string)rdr["vehiclename"], (string)rdr3["lastname"] + ", " + (string)rdr3["firstname"], (string)rdr2["requesttime"], (string)rdr2["pickuptime"], (string)rdr2["dropofftime"]);
+						// address columns stay empty. The casts require the names to come back as
+						// strings; the times are shown as text, a NULL as an empty cell.
+						node.Nodes.Add((string)rdr["vehiclename"], (string)rdr3["lastname"] + ", " + (string)rdr3["firstname"], rdr2["requesttime"].ToString(), rdr2["pickuptime"].ToString(), rdr2["dropofftime"].ToString());
 					}
 					conn3.Close();
 				}

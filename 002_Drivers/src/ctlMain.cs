@@ -167,8 +167,8 @@ namespace Drivers
         public ctlMain()
         {
             InitializeComponent();
-            System.Threading.Thread oThread = new System.Threading.Thread(DriverRecords_Refresh);
-            oThread.Start();
+            // The refresh runs on this thread, which owns the tree and the form.
+            DriverRecords_Refresh();
         }
 
 
@@ -670,9 +670,10 @@ namespace Drivers
         {
             clearrecord();
             Cursor.Current = Cursors.WaitCursor;
-            // Removes every node. previousselecteddrivernode and any entries in CurrentNodeMatches
-            // then refer to nodes that are no longer in the tree.
+            // Removes every node. previousselecteddrivernode then refers to a node that is no
+            // longer in the tree; the next search builds its match list anew.
             DriverList.Nodes.Clear();
+            LastSearchText = null;
             commonnameCollection.Clear();
             streetCollection.Clear();
             cityCollection.Clear();

@@ -23,6 +23,7 @@ namespace IntelliDispatch
             Cursor.Current = Cursors.WaitCursor;
             Loader loader = new Loader();
             loader.ShowDialog();
+            loader.Dispose();
             Cursor.Current = Cursors.Default;
         }
 
@@ -253,6 +254,7 @@ namespace IntelliDispatch
             // Each click creates a new modal About dialog.
             About A = new About();
             A.ShowDialog();
+            A.Dispose();
 
         }
 
@@ -274,6 +276,7 @@ namespace IntelliDispatch
         {
             SendError SE = new SendError("");
             SE.ShowDialog();
+            SE.Dispose();
         }
 
         

@@ -55,7 +55,7 @@ namespace Scheduling
 
         /// <summary>
         /// markers holds the fixed start marker. tripmarkers holds the pickup marker of the trip
-        /// last clicked, and is cleared on every click.
+        /// last clicked, and is cleared on every click on a trip.
         /// </summary>
         readonly GMapOverlay top = new GMapOverlay();
         internal readonly GMapOverlay markers = new GMapOverlay("markers");
@@ -65,13 +65,10 @@ namespace Scheduling
 		{
 			InitializeComponent();
 
-            // Vehicles and trips load on their own threads, so the constructor goes on to set up
-            // the map without waiting for the queries.
-            Thread v = new Thread(loadvehicles);
-            v.Start();
-
-            Thread t = new Thread(loadtrips);
-            t.Start();
+            // Vehicles and trips load before the map is set up, on this thread, which owns the
+            // trees and the date picker.
+            loadvehicles();
+            loadtrips();
 
             try
             {
@@ -528,9 +525,9 @@ namespace Scheduling
 
             if (node != null)
             {
-                // Empty-named nodes are the placeholder children added by loadvehicles. They start
-                // no drag and no map lookup.
-                if (node.Name != "")
+                // Empty-named nodes are the placeholder children added by loadvehicles. They, and
+                // the vehicles and services at the top, start no drag and no map lookup.
+                if (node.Name != "" && node.Level > 0)
                 {
                     if (tree.Name != "VehiclesTree")
                     {
@@ -542,7 +539,6 @@ namespace Scheduling
                     }
 
                     // Show on map
-                    markers.Markers.Clear();
                     tripmarkers.Markers.Clear();
 
                     MySqlConnection mysqlcxn = new MySqlConnection(MyConString);
@@ -556,7 +552,7 @@ namespace Scheduling
                     {
                         // Street, city and state from the trip row form the text sent to the
                         // Google geocoder.
-                        string address = (string)reader["originstreet"] + (string)reader["origincity"] + ", " + (string)reader["originstate"];
+                        string address = (string)reader["originstreet"] + ", " + (string)reader["origincity"] + ", " + (string)reader["originstate"];
                         GeoCoderStatusCode status;
                         PointLatLng? points = GoogleMapProvider.Instance.GetPoint(address, out status);
                         // On any status other than success the map keeps its position and no
@@ -571,6 +567,7 @@ namespace Scheduling
                             gmap.Overlays.Add(tripmarkers);
                         }
                     }
+                    mysqlcxn.Close();
                 }
             }
         }
@@ -634,15 +631,17 @@ namespace Scheduling
             if (targetNode == null)
                 return;
 
-            // Vehicle labels are "name - capacity", so a drop is accepted only on a node whose
-            // text contains "amb" or "wc". Trip nodes and blank placeholders get the message
+            // Vehicle labels are "name - capacity", so a drop is accepted only on a top-level node
+            // whose text contains "amb" or "wc". Trip nodes and blank placeholders get the message
             // instead.
-            if (targetNode.Text.Contains("amb") || targetNode.Text.Contains("wc"))
+            if (targetNode.Level == 0 && (targetNode.Text.Contains("amb") || targetNode.Text.Contains("wc")))
             {
                 Cursor.Current = Cursors.WaitCursor;
 
                 // Retrieve the node that was dragged.
                 TreeNode draggedNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
+                if (draggedNode == null)
+                    return;
 
                 // Add the node to the new location.
                 targetNode.Nodes.Add((TreeNode)draggedNode.Clone());
@@ -663,6 +662,7 @@ namespace Scheduling
                 // trip id.
                 mycmd.Parameters.AddWithValue("@vanid", targetNode.Name);
                 mycmd.ExecuteNonQuery();
+                mysqlcxn.Close();
 
                 Cursor.Current = Cursors.Default;
             }
@@ -723,16 +723,18 @@ namespace Scheduling
                 // A trip whose customerid matches no customer row gets no node.
                 while (reader3.Read())
                 {
-                    // The trip's vanid must match a listed vehicle. Otherwise Find returns an
-                    // empty array and vnodes[0] throws.
+                    // A trip whose vanid matches no listed vehicle (id 1 or an inactive one) gets
+                    // no node either.
                     TreeNode[] vnodes = VehiclesTree.Nodes.Find(reader2["vanid"].ToString(), true);
                     TreeNode tnode = new TreeNode(reader2["id"].ToString());
                     tnode.Name = reader2["id"].ToString();
                     // Text replaces the id given to the constructor. Name keeps the trip id that
                     // the update and map queries use.
-                    tnode.Text = (string)reader2["pickuptime"] + " - " + (string)reader3["lastname"] + ", " + (string)reader3["firstname"];
-                    vnodes[0].Nodes.Add(tnode);
+                    tnode.Text = reader2["pickuptime"].ToString() + " - " + (string)reader3["lastname"] + ", " + (string)reader3["firstname"];
+                    if (vnodes.Length > 0)
+                        vnodes[0].Nodes.Add(tnode);
                 }
+                mysqlcxn3.Close();
             }
             mysqlcxn2.Close();
 
@@ -754,9 +756,10 @@ namespace Scheduling
             while (reader.Read())
             {
                 // Service headers are keyed by service id, and each trip is placed by its service
-                // column. Service 1 gets no header.
+                // column. Service 1 gets no header, and its trips no node.
                 tripView.Nodes.Add(reader["id"].ToString(), (string)reader["servicename"]);
             }
+            mysqlcxn.Close();
 
             string scheduledate = ScheduleDate.Value.Date.ToString("yyyy-MM-dd");
 
@@ -781,10 +784,13 @@ namespace Scheduling
                     TreeNode[] vnodes = tripView.Nodes.Find(reader2["service"].ToString(), true);
                     TreeNode tnode = new TreeNode(reader2["id"].ToString());
                     tnode.Name = reader2["id"].ToString();
-                    tnode.Text = (string)reader2["pickuptime"] + " - " + (string)reader3["lastname"] + ", " + (string)reader3["firstname"];
-                    vnodes[0].Nodes.Add(tnode);
+                    tnode.Text = reader2["pickuptime"].ToString() + " - " + (string)reader3["lastname"] + ", " + (string)reader3["firstname"];
+                    if (vnodes.Length > 0)
+                        vnodes[0].Nodes.Add(tnode);
                 }
+                mysqlcxn3.Close();
             }
+            mysqlcxn2.Close();
             // Expanded so every unassigned trip can be dragged without opening its service first.
             tripView.ExpandAll();
             Cursor.Current = Cursors.Default;
@@ -801,9 +807,9 @@ namespace Scheduling
                 {
                     VehiclesTree.SelectedNode = node;
 
-                    // Vehicle nodes (label holds "amb" or "wc") and blank placeholders get no
-                    // menu. Only trip nodes can be unscheduled.
-                    if (!(node.Text.Contains("amb")) && !(node.Text.Contains("wc")))
+                    // Vehicle nodes (at the top) and blank placeholders get no menu. Only trip nodes
+                    // can be unscheduled.
+                    if (node.Level > 0)
                     {
                         if (node.Text == "")
                         {
@@ -816,6 +822,8 @@ namespace Scheduling
                             ToolStripMenuItem mnuUnschedule = new ToolStripMenuItem("Unschedule");
                             mnuUnschedule.Click += new EventHandler(unscheduletrip_Click);
                             m.Items.Add(mnuUnschedule);
+                            // Disposed once closed, after the click it closed for has run.
+                            m.Closed += delegate { BeginInvoke((MethodInvoker)m.Dispose); };
 
                             m.Show(VehiclesTree, e.X, e.Y);
 
@@ -843,6 +851,7 @@ namespace Scheduling
             mycmd.CommandText = "UPDATE trips SET vanid='' WHERE id=@tripid";
             mycmd.Parameters.AddWithValue("@tripid", selectedNode.Name);
             mycmd.ExecuteNonQuery();
+            mysqlcxn.Close();
 
             VehiclesTree.SelectedNode.Remove();
             // The trip list is rebuilt so the trip reappears under its service.

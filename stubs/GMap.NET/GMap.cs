@@ -46,15 +46,15 @@ namespace GMap.NET
         private static readonly string[] lines = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(Gazetteer).Assembly.Location), "gazetteer.txt"));
 
         /// <summary>
-        /// The place whose name the text ends with, such as "Madison, WI" for
-        /// "12 State StMadison, WI", or null when no name fits.
+        /// The place whose name is the text or ends it after a comma, such as "Madison, WI" for
+        /// "12 State St, Madison, WI", or null when no name fits.
         /// </summary>
         public static PointLatLng? Find(string text)
         {
             foreach (string line in lines)
             {
                 string[] fields = line.Split('\t');
-                if (text.Trim().EndsWith(fields[0], StringComparison.OrdinalIgnoreCase))
+                if (text.Trim().Equals(fields[0], StringComparison.OrdinalIgnoreCase) || text.Trim().EndsWith(", " + fields[0], StringComparison.OrdinalIgnoreCase))
                     return new PointLatLng(double.Parse(fields[1], CultureInfo.InvariantCulture), double.Parse(fields[2], CultureInfo.InvariantCulture));
             }
             return null;

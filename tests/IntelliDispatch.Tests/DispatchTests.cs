@@ -24,7 +24,8 @@ namespace IntelliDispatch.Tests
             plugin = new Dispatch.Plugin();
             pools = Ui.Get<TreeGridView>(plugin.MainInterface, "treeGridView1");
             vehicles = Ui.Get<TreeGridView>(plugin.MainInterface, "VehiclesGrid");
-            Ui.WaitFor(() => pools.Rows.Count == 7 && vehicles.Rows.Count == 7);
+            // Filled as the module is made, on the thread that owns the grids.
+            Assert.Equal(new[] { 7, 7 }, new[] { pools.Rows.Count, vehicles.Rows.Count });
             window = Ui.Host(plugin.MainInterface);
         }
 

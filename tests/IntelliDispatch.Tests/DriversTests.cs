@@ -23,7 +23,8 @@ namespace IntelliDispatch.Tests
             plugin = new Drivers.Plugin();
             screen = plugin.MainInterface;
             list = Ui.Get<TreeView>(screen, "DriverList");
-            Ui.WaitFor(() => Field<TextBox>("zipcodeText").AutoCompleteMode == AutoCompleteMode.Suggest);
+            // Filled as the module is made, on the thread that owns the tree and the form.
+            Assert.Equal(AutoCompleteMode.Suggest, Field<TextBox>("zipcodeText").AutoCompleteMode);
             window = Ui.Host(screen);
         }
 

@@ -40,6 +40,17 @@ namespace IntelliDispatch.Tests
         }
 
         /// <summary>
+        /// The connections left open on the test database, and this one. The pool's idle
+        /// connections are closed first, and the server is given time to see them go.
+        /// </summary>
+        public static int Connections()
+        {
+            MySqlConnection.ClearAllPools();
+            Thread.Sleep(200);
+            return int.Parse(Value("SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE DB = DATABASE()"));
+        }
+
+        /// <summary>
         /// Leaves only the placeholder rows (id 1) that the schema inserts.
         /// </summary>
         public static void Reset()
@@ -80,7 +91,7 @@ namespace IntelliDispatch.Tests
         }
 
         /// <summary>
-        /// Lets the threads that a module starts when it is made finish, and the window paint.
+        /// Lets the window paint.
         /// </summary>
         public static void Settle()
         {
