@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
 # Starts MariaDB when it is not running, and creates the database named by $1 (intellidispatch
 # when none is given) with the tables of db/schema.sql, and the user of the connection string in
-# 003_IntelliDispatch/App.config, where they are missing. Run as root.
+# IntelliDispatch/App.config, where they are missing. Run as root.
 set -e
 cd "$(dirname "$0")/.."
 db=${1:-intellidispatch}
-conf=$(grep -o 'server=[^"]*' 003_IntelliDispatch/App.config)
+conf=$(grep -o 'server=[^"]*' IntelliDispatch/App.config)
 user=$(echo "$conf" | sed 's/.*user id=\([^;]*\).*/\1/')
 password=$(echo "$conf" | sed 's/.*password=\([^;]*\).*/\1/')
 mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null

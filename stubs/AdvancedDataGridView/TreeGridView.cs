@@ -1,5 +1,5 @@
 // Stand-in for the AdvancedDataGridView library's TreeGridView, which no package registry serves.
-// It holds only what 001_Dispatch uses: a DataGridView whose rows are nodes of a tree. A node's
+// It holds only what Dispatch uses: a DataGridView whose rows are nodes of a tree. A node's
 // child rows follow its earlier children beneath it and are indented in the tree column.
 using System.Collections.Generic;
 using System.Drawing;

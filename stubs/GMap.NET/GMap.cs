@@ -1,5 +1,5 @@
 // Stand-in for GMap.NET (GMap.NET.Core and GMap.NET.WindowsForms), which no package registry
-// serves. It holds only what 004_Scheduling uses. Map tiles and Google's geocoder are outside
+// serves. It holds only what Scheduling uses. Map tiles and Google's geocoder are outside
 // servers: the control draws no tiles, only its EmptyTileColor, the markers of its overlays placed
 // around Position at Zoom and the centre's coordinates, and the geocoder looks names up in
 // gazetteer.txt, which lies beside this assembly.
