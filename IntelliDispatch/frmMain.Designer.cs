@@ -139,7 +139,7 @@ namespace IntelliDispatch
             this.Reporting.SmallImage = global::IntelliDispatch.Properties.Resources.sm_reporting;
             this.Reporting.Text = "Reporting";
             this.Reporting.Value = "";
-            this.Reporting.Click += new System.EventHandler(this.ribbonButton1_Click);
+            this.Reporting.Click += new System.EventHandler(this.Reporting_Click);
             // 
             // Customers
             // 

@@ -47,13 +47,11 @@ namespace IntelliDispatch
         /// Each module handler looks up its plugin by name and swaps that plugin's interface into
         /// Panel2. The same steps repeat in the handlers below.
         /// </summary>
-        private void ribbonButton1_Click(object sender, EventArgs e)
+        private void Reporting_Click(object sender, EventArgs e)
         {
-            string s = "Reporting";
-
             // The lookup string has to match the plugin's registered name exactly. When Find
             // returns null, the panel contents and button states stay as they were.
-            IntelliDispatch.Types.AvailablePlugin p = Global.Plugins.AvailablePlugins.Find(s);
+            IntelliDispatch.Types.AvailablePlugin p = Global.Plugins.AvailablePlugins.Find("Reporting");
             // The title is set before the null check, so it changes even when no plugin is found.
             this.Text = "IntelliDispatch - Reporting";
             if (p != null)
