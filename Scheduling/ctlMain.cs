@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using IntelliDispatch;
 using MySql.Data.MySqlClient;
@@ -469,7 +468,7 @@ namespace Scheduling
 		#endregion
 
         ////////*** vehicles ***////////
-        private void VehiclesView_MouseClick(object sender, MouseEventArgs e)
+        private void VehiclesTree_MouseClick(object sender, MouseEventArgs e)
         {
             TreeNode node = VehiclesTree.HitTest(e.Location).Node;
             if (node != null)
@@ -534,8 +533,7 @@ namespace Scheduling
                         // Only trips under a service header are dragged, never the headers.
                         // DoDragDrop blocks until the drop ends, so the map lookup below runs
                         // afterwards, using the Name (trip id) still held by the removed node.
-                        if (node.Level > 0 && node != null)
-                            tree.DoDragDrop(node, DragDropEffects.Copy);
+                        tree.DoDragDrop(node, DragDropEffects.Copy);
                     }
 
                     // Show on map
