@@ -580,8 +580,6 @@ namespace Dispatch
 			treeGridView1.Nodes.Clear();
 			treeGridView1.Rows.Clear();
 
-			Font boldFont = new Font(treeGridView1.DefaultCellStyle.Font, FontStyle.Bold);
-
 			MySqlConnection conn = new MySqlConnection(MyConString);
 			MySqlCommand cmd = conn.CreateCommand();
 			conn.Open();
@@ -592,7 +590,7 @@ namespace Dispatch
 			while (rdr.Read())
 			{
 				string vehiclepool = (string)rdr["vehiclepool"];
-				AdvancedDataGridView.TreeGridNode node = treeGridView1.Nodes.Add(rdr["id"].ToString(), (string)rdr["vehiclepool"], null, null);
+				AdvancedDataGridView.TreeGridNode node = treeGridView1.Nodes.Add(rdr["id"].ToString(), vehiclepool, null, null);
 
 
 
@@ -605,7 +603,6 @@ namespace Dispatch
 				while (rdr2.Read())
 				{
 					string vehiclename = (string)rdr2["vehiclename"];
-					string vehiclepool2 = (string)rdr2["vehiclepool"];
 					string vehicleID = rdr2["id"].ToString();
 					node.Nodes.Add(vehicleID, vehiclename);
 				}
@@ -623,8 +620,6 @@ namespace Dispatch
 			// instead of adding to the old rows.
 			VehiclesGrid.Nodes.Clear();
 			VehiclesGrid.Rows.Clear();
-
-			Font boldFont = new Font(VehiclesGrid.DefaultCellStyle.Font, FontStyle.Bold);
 
 			MySqlConnection conn = new MySqlConnection(MyConString);
 			MySqlCommand cmd = conn.CreateCommand();
@@ -669,7 +664,7 @@ namespace Dispatch
 						// "Last, First", then request, pickup and drop-off time. The check box and
 						// address columns stay empty. The casts require the names to come back as
 						// strings; the times are shown as text, a NULL as an empty cell.
-						node.Nodes.Add((string)rdr["vehiclename"], (string)rdr3["lastname"] + ", " + (string)rdr3["firstname"], rdr2["requesttime"].ToString(), rdr2["pickuptime"].ToString(), rdr2["dropofftime"].ToString());
+						node.Nodes.Add(vehiclename, (string)rdr3["lastname"] + ", " + (string)rdr3["firstname"], rdr2["requesttime"].ToString(), rdr2["pickuptime"].ToString(), rdr2["dropofftime"].ToString());
 					}
 					conn3.Close();
 				}
