@@ -721,7 +721,6 @@ namespace Drivers
                 // suffix added above. The match is case-sensitive.
                 if (node.Text.Contains("INACTIVE"))
                 {
-                    node.Text = node.Text;
                     node.NodeFont = new Font("Microsoft Sans Serif", 11, FontStyle.Strikeout);
                 }
             }
